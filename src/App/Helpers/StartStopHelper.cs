@@ -20,7 +20,7 @@ namespace App.Helpers
 
         public static void OnStop()
         {
-            if (server != null && !server.HasExited)
+            if (!server.HasExited)
                 server.Kill();
         }
     }
