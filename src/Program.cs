@@ -64,5 +64,10 @@ namespace Service
         {
             StartStopHelper.OnStop();
         }
+
+        protected override void OnShutdown()
+        {
+            StartStopHelper.OnStop();
+        }
     }
 }
